@@ -415,7 +415,7 @@ namespace GeneXus.Programs
             context.WriteHtmlText( "<td class=\"SubTitle\" >") ;
             ClassString = "";
             StyleString = "";
-            GxWebStd.gx_label_ctrl( context, lblTitlecaesutilizados_Internalname, "CAES Asignados", "", "", lblTitlecaesutilizados_Jsonclick, "", StyleString, ClassString, 0, "", 1, 1, 0, "HLP_CAES.htm");
+            GxWebStd.gx_label_ctrl( context, lblTitlecaesutilizados_Internalname, "CAESUtilizados", "", "", lblTitlecaesutilizados_Jsonclick, "", StyleString, ClassString, 0, "", 1, 1, 0, "HLP_CAES.htm");
             context.WriteHtmlText( "</td>") ;
             context.WriteHtmlText( "</tr>") ;
             context.WriteHtmlText( "</tbody>") ;

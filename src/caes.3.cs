@@ -27,13 +27,6 @@ namespace GeneXus.Programs
 {
 	public partial class caes : GXDataArea, System.Web.SessionState.IRequiresSessionState
 	{
-		#region Class/variable declaration
-		/// <summary>
-		/// Holds the checkbox value posted back in the hidden field "Z414CAESincronizado", kept
-		/// apart from A414CAESincronizado, which carries the checkbox as the user left it.
-		/// </summary>
-		private bool Z414CAESincronizado ;
-		#endregion
 		#region Workwith
 		/// <summary>
 		/// Runs E11032 first, then the defaults, and only if no error has been raised so far takes
@@ -461,24 +454,27 @@ namespace GeneXus.Programs
 								}
 								else if ( StringUtil.StrCmp(sEvt, "FIRST") == 0 )
 								{
-									// FIRST, PREVIOUS, NEXT, LAST and SELECT are only marked
-									// handled; nothing else happens for them.
 									context.wbHandled = 1;
+									btn_first( ) ;
 								}
 								else if ( StringUtil.StrCmp(sEvt, "PREVIOUS") == 0 )
 								{
 									context.wbHandled = 1;
+									btn_previous( ) ;
 								}
 								else if ( StringUtil.StrCmp(sEvt, "NEXT") == 0 )
 								{
 									context.wbHandled = 1;
+									btn_next( ) ;
 								}
 								else if ( StringUtil.StrCmp(sEvt, "LAST") == 0 )
 								{
 									context.wbHandled = 1;
+									btn_last( ) ;
 								}
 								else if ( StringUtil.StrCmp(sEvt, "SELECT") == 0 )
 								{
+									// SELECT is only marked handled: its list is another page.
 									context.wbHandled = 1;
 								}
 								else if ( StringUtil.StrCmp(sEvt, "DELETE") == 0 )

@@ -418,8 +418,7 @@ namespace GeneXus.Programs
                     RcdFound18 = 1;
                 }
             }
-            // This closes cursor 5, not cursor 10, which was opened above.
-            pr_default.close(5);
+            pr_default.close(10);
         }
     }
 

@@ -67,8 +67,7 @@ namespace GeneXus.Programs
                RcdFound18 = 1;
             }
          }
-         // The cursor closed here is 4, not the cursor 11 that was executed above.
-         pr_default.close(4);
+         pr_default.close(11);
       }
 
       /// <summary>

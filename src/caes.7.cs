@@ -34,8 +34,7 @@ namespace GeneXus.Programs {
 
       protected void ScanEnd0387( )
       {
-         // This closes cursor 3, not cursor 22 that ScanNext0387 reads.
-         pr_default.close(3);
+         pr_default.close(22);
       }
 
       protected void AfterConfirm0387( )
@@ -483,8 +482,7 @@ namespace GeneXus.Programs {
 
       protected void ScanEnd0339( )
       {
-         // This closes cursor 1, not cursor 28 used by the scan.
-         pr_default.close(1);
+         pr_default.close(28);
       }
 
       protected void AfterConfirm0339( )

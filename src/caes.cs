@@ -62,6 +62,8 @@ namespace GeneXus.Programs
 		/// </summary>
 		private short nRC_Gridcaes_caesasignados ;
 		private short nRC_Gridcaes_caesutilizados ;
+		private short nGXsfl_116_idx ;
+		private short nGXsfl_129_idx ;
 		/// <summary>
 		/// CAETCFE is a short here and in A142CAETCFE, Z142CAETCFE and every result array that
 		/// carries it. A document type must therefore lie in -32,768..32,767 wherever it is stored.
@@ -289,6 +291,8 @@ namespace GeneXus.Programs
 		private string scmdbuf ;
 		private string gxfirstwebparm ;
 		private string gxfirstwebparm_bkp ;
+		private string sGXsfl_116_idx ;
+		private string sGXsfl_129_idx ;
 		/// <summary>
 		/// Gx_mode is a string paired with wcpOGx_mode, in the same way the five AV values are
 		/// paired with their wcpO copies.

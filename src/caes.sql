@@ -1,0 +1,49 @@
+-- Schema of the CAES page's database (SQLite). start.sh creates the database file from it when the
+-- file named by web.config's DatabaseFile setting is missing.
+CREATE TABLE Empresa (
+  EmpresaId BIGINT NOT NULL PRIMARY KEY
+);
+CREATE TABLE CAES (
+  EmpresaId BIGINT NOT NULL,
+  CAERucE BIGINT NOT NULL,
+  CAETCFE SMALLINT NOT NULL,
+  CAESerie CHAR(2) NOT NULL,
+  CAEDNro INTEGER NOT NULL,
+  CAEHNro INTEGER NOT NULL,
+  CAENA BIGINT NOT NULL,
+  CAEFA DATE NOT NULL,
+  CAEFVD DATE NOT NULL,
+  CAEUAS INTEGER NOT NULL,
+  CAEEstado CHAR(1) NOT NULL,
+  CAEAvisoVencido SMALLINT NOT NULL,
+  CAEProximoVencimiento SMALLINT NOT NULL,
+  CAEFinalizandoNumerador SMALLINT NOT NULL,
+  CAESincronizado BOOLEAN NULL,
+  PRIMARY KEY (EmpresaId, CAERucE, CAETCFE, CAESerie, CAEDNro)
+);
+CREATE TABLE CAESCAESAsignados (
+  EmpresaId BIGINT NOT NULL,
+  CAERucE BIGINT NOT NULL,
+  CAETCFE SMALLINT NOT NULL,
+  CAESerie CHAR(2) NOT NULL,
+  CAEDNro INTEGER NOT NULL,
+  CAEAsignID SMALLINT NOT NULL,
+  CAEEmpresaInstalacionId VARCHAR(200) NOT NULL,
+  CAEInstalacionDNumero INTEGER NOT NULL,
+  CAEInstalacionHNumero INTEGER NOT NULL,
+  CAEInstalacionUAS INTEGER NOT NULL,
+  CAEInstalacionSincronizado BOOLEAN NULL,
+  PRIMARY KEY (EmpresaId, CAERucE, CAETCFE, CAESerie, CAEDNro, CAEAsignID)
+);
+CREATE TABLE CAESCAESUtilizados (
+  EmpresaId BIGINT NOT NULL,
+  CAERucE BIGINT NOT NULL,
+  CAETCFE SMALLINT NOT NULL,
+  CAESerie CHAR(2) NOT NULL,
+  CAEDNro INTEGER NOT NULL,
+  CAEUtilizadoFecha DATE NOT NULL,
+  CAEUtilizadoNro INTEGER NOT NULL,
+  CAEUtilizadoEstado CHAR(1) NOT NULL,
+  CAEUtilizadoSincronizado BOOLEAN NULL,
+  PRIMARY KEY (EmpresaId, CAERucE, CAETCFE, CAESerie, CAEDNro, CAEUtilizadoFecha, CAEUtilizadoNro)
+);
