@@ -1,0 +1,30 @@
+// Stand-in for the runtime the page derives from: placeholders so that every namespace the page's
+// using lines name exists (none of their types are called).
+namespace GeneXus.Cache { internal class NamespacePlaceholder { } }
+namespace GeneXus.Controls.WebControlsExt { internal class NamespacePlaceholder { } }
+namespace GeneXus.Data.ADO { internal class NamespacePlaceholder { } }
+namespace GeneXus.Data.NTier.ADO { internal class NamespacePlaceholder { } }
+namespace GeneXus.Http.Client { internal class NamespacePlaceholder { } }
+namespace GeneXus.Http.Server { internal class NamespacePlaceholder { } }
+namespace GeneXus.HttpHandlerFactory { internal class NamespacePlaceholder { } }
+namespace GeneXus.Mail { internal class NamespacePlaceholder { } }
+namespace GeneXus.Messaging { internal class NamespacePlaceholder { } }
+namespace GeneXus.Metadata { internal class NamespacePlaceholder { } }
+namespace GeneXus.Printer { internal class NamespacePlaceholder { } }
+namespace GeneXus.Procedure { internal class NamespacePlaceholder { } }
+namespace GeneXus.Properties { internal class NamespacePlaceholder { } }
+namespace GeneXus.Reorg { internal class NamespacePlaceholder { } }
+namespace GeneXus.Reports { internal class NamespacePlaceholder { } }
+namespace GeneXus.Resources { internal class NamespacePlaceholder { } }
+namespace GeneXus.Search { internal class NamespacePlaceholder { } }
+namespace GeneXus.Security { internal class NamespacePlaceholder { } }
+namespace GeneXus.Services { internal class NamespacePlaceholder { } }
+namespace GeneXus.Storage { internal class NamespacePlaceholder { } }
+namespace GeneXus.Web.Notifications { internal class NamespacePlaceholder { } }
+namespace GeneXus.Web.Security { internal class NamespacePlaceholder { } }
+namespace GeneXus.WebControls.ExtControls.COMBOBOX { internal class NamespacePlaceholder { } }
+namespace GeneXus.WebControls.ExtControls.DUALBOXLIST { internal class NamespacePlaceholder { } }
+namespace GeneXus.WebControls.ExtControls.PROGRESSINDICATOR { internal class NamespacePlaceholder { } }
+namespace GeneXus.WebControls.ExtControls.TEXTBLOCK { internal class NamespacePlaceholder { } }
+namespace GeneXus.Webservice { internal class NamespacePlaceholder { } }
+namespace GeneXus.XML { internal class NamespacePlaceholder { } }
