@@ -104,13 +104,11 @@ namespace GeneXus.Utils
 			return digits.PadLeft(picture.Length);
 		}
 
-		// Date pictures such as 99/99/99 (dd/MM/yy) or 99/99/9999 (dd/MM/yyyy); "" for the empty date.
+		// The date picture 99/99/99 (dd/MM/yy); "" for the empty date.
 		public string Format(DateTime d, string picture)
 		{
 			if (d == DateTime.MinValue) return "";
-			string[] parts = (picture ?? "").Split('/');
-			bool longYear = parts.Length == 3 && parts[2].Length >= 4;
-			return d.ToString(longYear ? "dd'/'MM'/'yyyy" : "dd'/'MM'/'yy", CultureInfo.InvariantCulture);
+			return d.ToString("dd'/'MM'/'yy", CultureInfo.InvariantCulture);
 		}
 
 		public string DToC(DateTime d, int mode, string sep)
