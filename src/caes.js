@@ -50,18 +50,19 @@
 
   function pad4(n) { var s = String(n); while (s.length < 4) { s = '0' + s; } return s; }
 
+  /* The row count posted back (nRC_) grows only once the row is drawn: a form sent while the request is
+     still out then names no row that is not on the page. */
   function newRow(grid) {
     var f = gx.dom.el('nRC_' + grid), old, nrc;
     if (pending[grid]) { return; }
     old = f ? (parseInt(f.value, 10) || 0) : gx.grid.rowCount(grid);
     nrc = old + 1;
-    gx.fn.setControlValue('nRC_' + grid, nrc);
     pending[grid] = true;
     get('caes.aspx?gxajaxNewRow_' + grid + ',' + nrc + ',' + nrc + ',' + pad4(nrc), function (ok, text) {
       var added = 0;
       pending[grid] = false;
       if (ok) { try { added = gx.grid.appendRows(grid, JSON.parse(text)); } catch (e) { added = 0; } }
-      if (!added) { gx.fn.setControlValue('nRC_' + grid, old); }
+      if (added) { gx.fn.setControlValue('nRC_' + grid, old + added); }
     });
   }
 
