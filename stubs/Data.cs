@@ -24,10 +24,7 @@ namespace GeneXus.Data
 
 		public GxDataStore(string name)
 		{
-			Name = name;
 		}
-
-		public string Name { get; private set; }
 
 		public SmartCacheProvider SmartCacheProvider
 		{
@@ -226,8 +223,7 @@ namespace GeneXus.Data.NTier
 				if (p.Nullable)
 					isNull = Convert.ToBoolean(parms[next++]);
 				object v = parms[next++];
-				string name = p.Name.StartsWith("@") || p.Name.StartsWith(":") ? p.Name : "@" + p.Name;
-				cmd.Parameters.AddWithValue(name, isNull ? DBNull.Value : DbValue(v));
+				cmd.Parameters.AddWithValue("@" + p.Name, isNull ? DBNull.Value : DbValue(v));
 			}
 		}
 
@@ -284,7 +280,6 @@ namespace GeneXus.Data.NTier
 				decimal d;
 				return decimal.TryParse((string)v, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? (long)d : 0;
 			}
-			if (v is DateTime) return 0;
 			return Convert.ToInt64(v, CultureInfo.InvariantCulture);
 		}
 
@@ -303,7 +298,6 @@ namespace GeneXus.Data.NTier
 			object v = At(col);
 			if (v is DBNull) return "";
 			if (v is DateTime) return ((DateTime)v).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
-			if (v is byte[]) return Convert.ToBase64String((byte[])v);
 			return Convert.ToString(v, CultureInfo.InvariantCulture);
 		}
 
@@ -339,20 +333,14 @@ namespace GeneXus.Data.NTier
 			internal SqliteTransaction Transaction;
 		}
 
-		[ThreadStatic]
-		static State threadState;
-
 		static State Current(bool create)
 		{
 			HttpContext http = HttpContext.Current;
-			State s = http != null ? http.Items[ItemsKey] as State : threadState;
+			State s = http.Items[ItemsKey] as State;
 			if (s == null && create)
 			{
 				s = new State();
-				if (http != null)
-					http.Items[ItemsKey] = s;
-				else
-					threadState = s;
+				http.Items[ItemsKey] = s;
 			}
 			return s;
 		}
@@ -389,7 +377,7 @@ namespace GeneXus.Data.NTier
 			if (string.IsNullOrEmpty(file))
 				throw new ConfigurationErrorsException("appSetting DatabaseFile is not set");
 			if (!Path.IsPathRooted(file))
-				file = Path.Combine(HttpRuntime.AppDomainAppPath ?? Directory.GetCurrentDirectory(), file);
+				file = Path.Combine(HttpRuntime.AppDomainAppPath, file);
 			SqliteConnectionStringBuilder b = new SqliteConnectionStringBuilder();
 			b.DataSource = file;
 			b.FailIfMissing = true;
@@ -427,11 +415,7 @@ namespace GeneXus.Data.NTier
 				if (s.Connection != null)
 					s.Connection.Dispose();
 				s.Connection = null;
-				HttpContext http = HttpContext.Current;
-				if (http != null)
-					http.Items.Remove(ItemsKey);
-				else
-					threadState = null;
+				HttpContext.Current.Items.Remove(ItemsKey);
 			}
 		}
 	}
