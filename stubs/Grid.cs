@@ -77,7 +77,7 @@ namespace GeneXus.WebControls
 		static string S(object o) { return o == null ? "" : Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture); }
 		static int N(object o) { return o == null ? 0 : Convert.ToInt32(o); }
 
-		// edit: [0] name, [1] value, [2] formatted, [3] tags, [15] enabled, [23] length, [32] align.
+		// edit: [0] name, [1] value, [2] formatted ("" for a column with no picture: the value is shown), [3] tags, [15] enabled, [23] length, [32] align.
 		// checkbox: [0] name, [1] value, [4] enabled, [5] checked value, [9] tags.
 		public void AddColumnProperties(string type, int p1, bool ajax, object[] props)
 		{
@@ -91,7 +91,7 @@ namespace GeneXus.WebControls
 			else
 			{
 				sb.Append(",\"Name\":").Append(Esc.Json(S(props[0]))).Append(",\"Value\":").Append(Esc.Json(S(props[1])))
-				  .Append(",\"Formatted\":").Append(Esc.Json(S(props[2]))).Append(",\"Tags\":").Append(Esc.Json(S(props[3])))
+				  .Append(",\"Formatted\":").Append(Esc.Json(S(props[2]) == "" ? S(props[1]) : S(props[2]))).Append(",\"Tags\":").Append(Esc.Json(S(props[3])))
 				  .Append(",\"Enabled\":").Append(N(props[15])).Append(",\"Length\":").Append(N(props[23]))
 				  .Append(",\"Align\":").Append(Esc.Json(S(props[32])));
 			}

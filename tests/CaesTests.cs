@@ -35,14 +35,15 @@ namespace caes.Tests
 
         string Count(string table, long empresa) => site.Sql($"SELECT COUNT(*) FROM {table} WHERE EmpresaId = {empresa}").Trim();
 
-        // Posts the page's own fields (as edited) to its form's action, firing the event.
+        // Posts the page's own fields (as edited) to its form's action, firing the event; the action is the
+        // page's own address, which the browser sends as Referer.
         (int Status, string Location, string Body) Submit(string html, string evt, Action<Dictionary<string, string>> edit = null)
         {
             var f = Site.Form(html);
             edit?.Invoke(f);
             f["_EventName"] = evt;
             string action = WebUtility.HtmlDecode(Regex.Match(html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
-            return site.Post("/" + action, f);
+            return site.Post("/" + action, f, "/" + action);
         }
 
         static void Header(Dictionary<string, string> f, long empresa, string serie = "A", int dnro = 1)
@@ -122,7 +123,8 @@ namespace caes.Tests
         public void SavingChangesUpdatesTheHeaderAndInsertsUpdatesAndDeletesRows()
         {
             Seed(401);
-            var r = Submit(site.Get("/caes.aspx?UPD," + Key(401, "A", 1)).Body, "EENTER.", f =>
+            string url = "/caes.aspx?UPD," + Key(401, "A", 1);
+            var r = Submit(site.Get(url).Body, "EENTER.", f =>
             {
                 f["CAEHNRO"] = "2000";
                 f["CAEINSTALACIONHNUMERO_0001"] = "400"; f["nIsMod_87_0001"] = "1";
@@ -131,11 +133,16 @@ namespace caes.Tests
                 f["CAEINSTALACIONHNUMERO_0003"] = "450"; f["nIsMod_87_0003"] = "1";
                 f["CAEUTILIZADOESTADO_0001"] = "X"; f["nIsMod_39_0001"] = "1";
             });
-            Assert.Equal(200, r.Status);
+            Assert.Equal(302, r.Status);
+            Assert.Equal(url, new Uri(r.Location).PathAndQuery);
             Assert.Equal("2000", site.Sql("SELECT CAEHNro FROM CAES WHERE EmpresaId = 401").Trim());
             Assert.Equal("1|INST1|400\n3|INST3|450", site.Sql(
                 "SELECT CAEAsignID, CAEEmpresaInstalacionId, CAEInstalacionHNumero FROM CAESCAESAsignados WHERE EmpresaId = 401 ORDER BY 1").Trim());
             Assert.Equal("7|X\n8|A", site.Sql("SELECT CAEUtilizadoNro, CAEUtilizadoEstado FROM CAESCAESUtilizados WHERE EmpresaId = 401 ORDER BY 1").Trim());
+            // The page it returns to is read afresh, so a second save from it is taken too.
+            r = Submit(site.Get(url).Body, "EENTER.", f => f["CAEHNRO"] = "2001");
+            Assert.Equal(302, r.Status);
+            Assert.Equal("2001", site.Sql("SELECT CAEHNro FROM CAES WHERE EmpresaId = 401").Trim());
         }
 
         [Fact]
@@ -145,7 +152,9 @@ namespace caes.Tests
             var page = site.Get("/caes.aspx?DLT," + Key(501, "A", 1)).Body;
             Assert.True(ReadOnly(page, "CAEHNRO"));
             Assert.DoesNotContain("id=\"BTN_DELETE\"", page);
-            Assert.Equal(200, Submit(page, "EENTER.").Status);
+            var r = Submit(page, "EENTER.");
+            Assert.Equal(302, r.Status);
+            Assert.Contains("No existe el registro", Site.Text(site.Get(new Uri(r.Location).PathAndQuery).Body));
             Seed(502);
             Submit(site.Get("/caes.aspx?UPD," + Key(502, "A", 1)).Body, "EDELETE.");
             foreach (long empresa in new long[] { 501, 502 })
@@ -162,7 +171,8 @@ namespace caes.Tests
                 var page = site.Get($"/caes.aspx?{mode}," + Key(601, "A", 1)).Body;
                 Assert.Equal("1000", Site.Form(page)["CAEHNRO"].Trim());
                 Assert.True(ReadOnly(page, "CAEHNRO"), mode);
-                Assert.Contains("INST2", page);
+                Assert.Equal("INST2", Site.Form(page)["CAEEMPRESAINSTALACIONID_0002"]);
+                Assert.Equal("A", Site.Form(page)["CAEUTILIZADOESTADO_0002"]);
                 foreach (var button in new[] { "BTN_ENTER", "BTN_DELETE", "BTN_ENTER2", "BTN_DELETE2" })
                     Assert.DoesNotContain($"id=\"{button}\"", page);
             }

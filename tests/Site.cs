@@ -123,12 +123,15 @@ namespace caes.Tests
             return (r.Status, r.Body);
         }
 
-        /// <summary>POSTs the fields form-urlencoded; redirects are not followed.</summary>
-        public (int Status, string Location, string Body) Post(string pathAndQuery, IDictionary<string, string> fields)
+        /// <summary>POSTs the fields form-urlencoded with the page's address as Referer, as a browser does;
+        /// redirects are not followed.</summary>
+        public (int Status, string Location, string Body) Post(string pathAndQuery, IDictionary<string, string> fields, string referer)
         {
             string body = string.Join("&", fields.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value ?? "")));
-            return Send(new HttpRequestMessage(HttpMethod.Post, pathAndQuery)
-            { Content = new StringContent(body, Encoding.UTF8, "application/x-www-form-urlencoded") }, false);
+            var m = new HttpRequestMessage(HttpMethod.Post, pathAndQuery)
+            { Content = new StringContent(body, Encoding.UTF8, "application/x-www-form-urlencoded") };
+            m.Headers.Referrer = new Uri(http.BaseAddress, referer);
+            return Send(m, false);
         }
 
         (int Status, string Location, string Body) Send(HttpRequestMessage m, bool ajax)
