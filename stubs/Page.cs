@@ -29,7 +29,8 @@ namespace GeneXus.Http
 			finally { context.CloseConnections(); }
 		}
 
-		// The page cycle: start event, events, then a redirect or the rendered page.
+		// The page cycle: start event, events, then a redirect (the caller URL, or on a user return the
+		// referring page, read afresh) or, with neither, the rendered page.
 		public virtual void webExecute()
 		{
 			short ajax = ExecuteStartEvent();
@@ -40,8 +41,7 @@ namespace GeneXus.Http
 				Http.Response.Redirect(context.wjLoc, false);
 				return;
 			}
-			if (context.nUserReturn == 1 && req.UrlReferrer != null
-				&& !string.Equals(req.UrlReferrer.AbsolutePath, req.Url.AbsolutePath, StringComparison.OrdinalIgnoreCase))
+			if (context.nUserReturn == 1 && req.UrlReferrer != null)
 			{
 				Http.Response.Redirect(req.UrlReferrer.ToString(), false);
 				return;
