@@ -188,8 +188,24 @@ namespace GeneXus.Programs {
       T000311_A142CAETCFE = new short[1] ;
       T000311_A143CAESerie = new string[] {""} ;
       T000311_A144CAEDNro = new int[1] ;
-      // T00037 and T000314 use the same sixteen header columns in the same order as T00039, with
-      // EmpresaId last. Header cursors are the only ones that do not start with EmpresaId.
+      // T00036, T00037 and T000314 use the same sixteen header columns in the same order as T00039,
+      // with EmpresaId last. Header cursors are the only ones that do not start with EmpresaId.
+      T00036_A141CAERucE = new long[1] ;
+      T00036_A142CAETCFE = new short[1] ;
+      T00036_A143CAESerie = new string[] {""} ;
+      T00036_A144CAEDNro = new int[1] ;
+      T00036_A414CAESincronizado = new bool[] {false} ;
+      T00036_n414CAESincronizado = new bool[] {false} ;
+      T00036_A145CAEHNro = new int[1] ;
+      T00036_A146CAENA = new long[1] ;
+      T00036_A147CAEFA = new DateTime[] {DateTime.MinValue} ;
+      T00036_A148CAEFVD = new DateTime[] {DateTime.MinValue} ;
+      T00036_A149CAEUAS = new int[1] ;
+      T00036_A150CAEEstado = new string[] {""} ;
+      T00036_A334CAEAvisoVencido = new short[1] ;
+      T00036_A335CAEProximoVencimiento = new short[1] ;
+      T00036_A336CAEFinalizandoNumerador = new short[1] ;
+      T00036_A1EmpresaId = new long[1] ;
       T00037_A141CAERucE = new long[1] ;
       T00037_A142CAETCFE = new short[1] ;
       T00037_A143CAESerie = new string[] {""} ;
