@@ -48,7 +48,7 @@ namespace GeneXus.Programs
 				{
 					subGridcaes_caesasignados_Linesclass = subGridcaes_caesasignados_Class+"Odd";
 				}
-				subGridcaes_caesasignados_Backcolor = (int)(0xFFFFFF);
+				subGridcaes_caesasignados_Backcolor = 0xFFFFFF;
 			}
 			else if ( subGridcaes_caesasignados_Backcolorstyle == 3 )
 			{
@@ -57,7 +57,7 @@ namespace GeneXus.Programs
 				// so the first row is styled as odd.
 				if ( (nGXsfl_116_idx%2) == 0 )
 				{
-					subGridcaes_caesasignados_Backcolor = (int)(0x000000);
+					subGridcaes_caesasignados_Backcolor = 0x000000;
 					if ( StringUtil.StrCmp(subGridcaes_caesasignados_Class, "") != 0 )
 					{
 						subGridcaes_caesasignados_Linesclass = subGridcaes_caesasignados_Class+"Even";
@@ -65,7 +65,7 @@ namespace GeneXus.Programs
 				}
 				else
 				{
-					subGridcaes_caesasignados_Backcolor = (int)(0xFFFFFF);
+					subGridcaes_caesasignados_Backcolor = 0xFFFFFF;
 					if ( StringUtil.StrCmp(subGridcaes_caesasignados_Class, "") != 0 )
 					{
 						subGridcaes_caesasignados_Linesclass = subGridcaes_caesasignados_Class+"Odd";
@@ -80,7 +80,7 @@ namespace GeneXus.Programs
 			ROClassString = ClassString;
 			/* Subfile cell */
 			/* Single line edit */
-			Gridcaes_caesasignadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)edtCAEAsignID_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A387CAEAsignID), 4, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A387CAEAsignID), "ZZZ9")),(String)TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.num.valid_integer( this,'.');"+";gx.evt.onblur(117);\"",(String)"",(String)"",(String)"",(String)"",(String)"",(String)edtCAEAsignID_Jsonclick,(short)0,(String)ClassString,(String)StyleString,(String)ROClassString,(short)-1,(int)edtCAEAsignID_Enabled,(short)1,(String)"text",(String)"",(short)0,(String)"px",(short)17,(String)"px",(short)4,(short)0,(short)0,(short)116,(short)1,(short)-1,(short)0,(bool)true,(String)"",(String)"right"});
+			Gridcaes_caesasignadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtCAEAsignID_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A387CAEAsignID), 4, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A387CAEAsignID), "ZZZ9")),TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.num.valid_integer( this,'.');"+";gx.evt.onblur(117);\"","","","","","",edtCAEAsignID_Jsonclick,(short)0,ClassString,StyleString,ROClassString,(short)-1,edtCAEAsignID_Enabled,(short)1,"text","",(short)0,"px",(short)17,"px",(short)4,(short)0,(short)0,(short)116,(short)1,(short)-1,(short)0,true,"","right"});
 			// The installation id column stays left-aligned and up to 200 characters, while the
 			// numeric columns are right-aligned.
 			TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_87_" + sGXsfl_116_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 118,'',false,'" + sGXsfl_116_idx + "',116)\"";
@@ -89,34 +89,34 @@ namespace GeneXus.Programs
 			ROClassString = ClassString;
 			/* Subfile cell */
 			/* Single line edit */
-			Gridcaes_caesasignadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)edtCAEEmpresaInstalacionId_Internalname,StringUtil.RTrim( A388CAEEmpresaInstalacionId),(String)"",(String)TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\";gx.evt.onblur(118);\"",(String)"",(String)"",(String)"",(String)"",(String)"",(String)edtCAEEmpresaInstalacionId_Jsonclick,(short)0,(String)ClassString,(String)StyleString,(String)ROClassString,(short)-1,(int)edtCAEEmpresaInstalacionId_Enabled,(short)0,(String)"text",(String)"",(short)0,(String)"px",(short)17,(String)"px",(short)200,(short)0,(short)0,(short)116,(short)1,(short)-1,(short)-1,(bool)true,(String)"",(String)"left"});
+			Gridcaes_caesasignadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtCAEEmpresaInstalacionId_Internalname,StringUtil.RTrim( A388CAEEmpresaInstalacionId),"",TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\";gx.evt.onblur(118);\"","","","","","",edtCAEEmpresaInstalacionId_Jsonclick,(short)0,ClassString,StyleString,ROClassString,(short)-1,edtCAEEmpresaInstalacionId_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)200,(short)0,(short)0,(short)116,(short)1,(short)-1,(short)-1,true,"","left"});
 			TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_87_" + sGXsfl_116_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 119,'',false,'" + sGXsfl_116_idx + "',116)\"";
 			ClassString = "Attribute";
 			StyleString = "";
 			ROClassString = ClassString;
 			/* Subfile cell */
 			/* Single line edit */
-			Gridcaes_caesasignadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)edtCAEInstalacionDNumero_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A389CAEInstalacionDNumero), 7, 0, ",", "")),((edtCAEInstalacionDNumero_Enabled!=0) ? StringUtil.LTrim( context.localUtil.Format( (decimal)(A389CAEInstalacionDNumero), "ZZZZZZ9")) : context.localUtil.Format( (decimal)(A389CAEInstalacionDNumero), "ZZZZZZ9")),(String)TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.num.valid_integer( this,'.');"+";gx.evt.onblur(119);\"",(String)"",(String)"",(String)"",(String)"",(String)"",(String)edtCAEInstalacionDNumero_Jsonclick,(short)0,(String)ClassString,(String)StyleString,(String)ROClassString,(short)-1,(int)edtCAEInstalacionDNumero_Enabled,(short)0,(String)"text",(String)"",(short)0,(String)"px",(short)17,(String)"px",(short)7,(short)0,(short)0,(short)116,(short)1,(short)-1,(short)0,(bool)true,(String)"",(String)"right"});
+			Gridcaes_caesasignadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtCAEInstalacionDNumero_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A389CAEInstalacionDNumero), 7, 0, ",", "")),((edtCAEInstalacionDNumero_Enabled!=0) ? StringUtil.LTrim( context.localUtil.Format( (decimal)(A389CAEInstalacionDNumero), "ZZZZZZ9")) : context.localUtil.Format( (decimal)(A389CAEInstalacionDNumero), "ZZZZZZ9")),TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.num.valid_integer( this,'.');"+";gx.evt.onblur(119);\"","","","","","",edtCAEInstalacionDNumero_Jsonclick,(short)0,ClassString,StyleString,ROClassString,(short)-1,edtCAEInstalacionDNumero_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)7,(short)0,(short)0,(short)116,(short)1,(short)-1,(short)0,true,"","right"});
 			TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_87_" + sGXsfl_116_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 120,'',false,'" + sGXsfl_116_idx + "',116)\"";
 			ClassString = "Attribute";
 			StyleString = "";
 			ROClassString = ClassString;
 			/* Subfile cell */
 			/* Single line edit */
-			Gridcaes_caesasignadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)edtCAEInstalacionHNumero_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A390CAEInstalacionHNumero), 7, 0, ",", "")),((edtCAEInstalacionHNumero_Enabled!=0) ? StringUtil.LTrim( context.localUtil.Format( (decimal)(A390CAEInstalacionHNumero), "ZZZZZZ9")) : context.localUtil.Format( (decimal)(A390CAEInstalacionHNumero), "ZZZZZZ9")),(String)TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.num.valid_integer( this,'.');"+";gx.evt.onblur(120);\"",(String)"",(String)"",(String)"",(String)"",(String)"",(String)edtCAEInstalacionHNumero_Jsonclick,(short)0,(String)ClassString,(String)StyleString,(String)ROClassString,(short)-1,(int)edtCAEInstalacionHNumero_Enabled,(short)0,(String)"text",(String)"",(short)0,(String)"px",(short)17,(String)"px",(short)7,(short)0,(short)0,(short)116,(short)1,(short)-1,(short)0,(bool)true,(String)"",(String)"right"});
+			Gridcaes_caesasignadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtCAEInstalacionHNumero_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A390CAEInstalacionHNumero), 7, 0, ",", "")),((edtCAEInstalacionHNumero_Enabled!=0) ? StringUtil.LTrim( context.localUtil.Format( (decimal)(A390CAEInstalacionHNumero), "ZZZZZZ9")) : context.localUtil.Format( (decimal)(A390CAEInstalacionHNumero), "ZZZZZZ9")),TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.num.valid_integer( this,'.');"+";gx.evt.onblur(120);\"","","","","","",edtCAEInstalacionHNumero_Jsonclick,(short)0,ClassString,StyleString,ROClassString,(short)-1,edtCAEInstalacionHNumero_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)7,(short)0,(short)0,(short)116,(short)1,(short)-1,(short)0,true,"","right"});
 			TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_87_" + sGXsfl_116_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 121,'',false,'" + sGXsfl_116_idx + "',116)\"";
 			ClassString = "Attribute";
 			StyleString = "";
 			ROClassString = ClassString;
 			/* Subfile cell */
 			/* Single line edit */
-			Gridcaes_caesasignadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)edtCAEInstalacionUAS_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A402CAEInstalacionUAS), 7, 0, ",", "")),((edtCAEInstalacionUAS_Enabled!=0) ? StringUtil.LTrim( context.localUtil.Format( (decimal)(A402CAEInstalacionUAS), "ZZZZZZ9")) : context.localUtil.Format( (decimal)(A402CAEInstalacionUAS), "ZZZZZZ9")),(String)TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.num.valid_integer( this,'.');"+";gx.evt.onblur(121);\"",(String)"",(String)"",(String)"",(String)"",(String)"",(String)edtCAEInstalacionUAS_Jsonclick,(short)0,(String)ClassString,(String)StyleString,(String)ROClassString,(short)-1,(int)edtCAEInstalacionUAS_Enabled,(short)0,(String)"text",(String)"",(short)0,(String)"px",(short)17,(String)"px",(short)7,(short)0,(short)0,(short)116,(short)1,(short)-1,(short)0,(bool)true,(String)"",(String)"right"});
+			Gridcaes_caesasignadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtCAEInstalacionUAS_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A402CAEInstalacionUAS), 7, 0, ",", "")),((edtCAEInstalacionUAS_Enabled!=0) ? StringUtil.LTrim( context.localUtil.Format( (decimal)(A402CAEInstalacionUAS), "ZZZZZZ9")) : context.localUtil.Format( (decimal)(A402CAEInstalacionUAS), "ZZZZZZ9")),TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.num.valid_integer( this,'.');"+";gx.evt.onblur(121);\"","","","","","",edtCAEInstalacionUAS_Jsonclick,(short)0,ClassString,StyleString,ROClassString,(short)-1,edtCAEInstalacionUAS_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)7,(short)0,(short)0,(short)116,(short)1,(short)-1,(short)0,true,"","right"});
 			TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_87_" + sGXsfl_116_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 122,'',false,'" + sGXsfl_116_idx + "',116)\"";
 			ClassString = "Attribute";
 			StyleString = "";
 			/* Subfile cell */
 			/* Check box */
-			Gridcaes_caesasignadosRow.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {(String)chkCAEInstalacionSincronizado_Internalname,StringUtil.BoolToStr( A412CAEInstalacionSincronizado),(String)"",(short)-1,(int)((GXWebControl)chkCAEInstalacionSincronizado).Enabled,(String)"true",(String)"",(String)StyleString,(String)ClassString,(String)((String)TempTags+" onclick=\"gx.fn.checkboxClick(122, this, 'true', 'false');gx.evt.onchange(this);\" "+" onblur=\";gx.evt.onblur(122);\"")});
+			Gridcaes_caesasignadosRow.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {chkCAEInstalacionSincronizado_Internalname,StringUtil.BoolToStr( A412CAEInstalacionSincronizado),"",(short)-1,chkCAEInstalacionSincronizado.Enabled,"true","",StyleString,ClassString,TempTags+" onclick=\"gx.fn.checkboxClick(122, this, 'true', 'false');gx.evt.onchange(this);\" "+" onblur=\";gx.evt.onblur(122);\""});
 			/* End of Columns property logic. */
 			context.httpAjaxContext.ajax_sending_grid_row(Gridcaes_caesasignadosRow);
 			// Original values go in Z-prefixed hidden fields per row, so ReadRow0387 can compare
@@ -194,7 +194,7 @@ namespace GeneXus.Programs
 			// Values outside 0..9999 are reported as GXM_badnum, focus moves to the cell, and the
 			// field is set to zero instead of being cast, so an oversized number never reaches the
 			// short cast.
-			if ( context.localUtil.CToN( cgiGet( edtCAEAsignID_Internalname), ",", ".") < Convert.ToDecimal( 0 ) || context.localUtil.CToN( cgiGet( edtCAEAsignID_Internalname), ",", ".") > Convert.ToDecimal( 9999 ) )
+			if ( context.localUtil.CToN( cgiGet( edtCAEAsignID_Internalname), ",", ".") < 0 || context.localUtil.CToN( cgiGet( edtCAEAsignID_Internalname), ",", ".") > 9999 )
 			{
 				GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEASIGNID");
 				AnyError = 1;
@@ -212,7 +212,7 @@ namespace GeneXus.Programs
 			A388CAEEmpresaInstalacionId = cgiGet( edtCAEEmpresaInstalacionId_Internalname);
 			// The number range fields accept 0..9999999, which matches the seven-digit width and
 			// the "ZZZZZZ9" picture used when the row is rendered.
-			if ( context.localUtil.CToN( cgiGet( edtCAEInstalacionDNumero_Internalname), ",", ".") < Convert.ToDecimal( 0 ) || context.localUtil.CToN( cgiGet( edtCAEInstalacionDNumero_Internalname), ",", ".") > Convert.ToDecimal( 9999999 ) )
+			if ( context.localUtil.CToN( cgiGet( edtCAEInstalacionDNumero_Internalname), ",", ".") < 0 || context.localUtil.CToN( cgiGet( edtCAEInstalacionDNumero_Internalname), ",", ".") > 9999999 )
 			{
 				GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEINSTALACIONDNUMERO");
 				AnyError = 1;
@@ -225,7 +225,7 @@ namespace GeneXus.Programs
 			{
 				A389CAEInstalacionDNumero = (int)(context.localUtil.CToN( cgiGet( edtCAEInstalacionDNumero_Internalname), ",", "."));
 			}
-			if ( context.localUtil.CToN( cgiGet( edtCAEInstalacionHNumero_Internalname), ",", ".") < Convert.ToDecimal( 0 ) || context.localUtil.CToN( cgiGet( edtCAEInstalacionHNumero_Internalname), ",", ".") > Convert.ToDecimal( 9999999 ) )
+			if ( context.localUtil.CToN( cgiGet( edtCAEInstalacionHNumero_Internalname), ",", ".") < 0 || context.localUtil.CToN( cgiGet( edtCAEInstalacionHNumero_Internalname), ",", ".") > 9999999 )
 			{
 				GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEINSTALACIONHNUMERO");
 				AnyError = 1;
@@ -238,7 +238,7 @@ namespace GeneXus.Programs
 			{
 				A390CAEInstalacionHNumero = (int)(context.localUtil.CToN( cgiGet( edtCAEInstalacionHNumero_Internalname), ",", "."));
 			}
-			if ( context.localUtil.CToN( cgiGet( edtCAEInstalacionUAS_Internalname), ",", ".") < Convert.ToDecimal( 0 ) || context.localUtil.CToN( cgiGet( edtCAEInstalacionUAS_Internalname), ",", ".") > Convert.ToDecimal( 9999999 ) )
+			if ( context.localUtil.CToN( cgiGet( edtCAEInstalacionUAS_Internalname), ",", ".") < 0 || context.localUtil.CToN( cgiGet( edtCAEInstalacionUAS_Internalname), ",", ".") > 9999999 )
 			{
 				GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEINSTALACIONUAS");
 				AnyError = 1;

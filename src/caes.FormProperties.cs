@@ -290,7 +290,7 @@ namespace GeneXus.Programs {
          while ( idxLst <= Form.Jscriptsrc.Count )
          {
             context.AddJavascriptSource(StringUtil.RTrim( ((String)Form.Jscriptsrc.Item(idxLst))), "?2016129115280");
-            idxLst = (int)(idxLst+1);
+            idxLst = idxLst+1;
          }
       }
 
@@ -397,7 +397,7 @@ namespace GeneXus.Programs {
          Form.Headerrawhtml = "";
          Form.Background = "";
          // 0xFFFFFF sets a white page background through BuildHTMLColor.
-         Form.Backcolor = (int)(0xFFFFFF);
+         Form.Backcolor = 0xFFFFFF;
          Form.Caption = "CAES";
          edtCAEUtilizadoEstado_Jsonclick = "";
          edtCAEUtilizadoNro_Jsonclick = "";

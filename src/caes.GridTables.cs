@@ -24,8 +24,8 @@ namespace GeneXus.Programs
             // The grid settings are attached before any row is added, so the client receives them
             // together with the row data.
             Gridcaes_caesasignadosContainer.AddObjectProperty("Class", "Grid");
-            Gridcaes_caesasignadosContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
-            Gridcaes_caesasignadosContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));
+            Gridcaes_caesasignadosContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( 1, 4, 0, ".", "")));
+            Gridcaes_caesasignadosContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( 2, 4, 0, ".", "")));
             Gridcaes_caesasignadosContainer.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGridcaes_caesasignados_Backcolorstyle), 1, 0, ".", "")));
             Gridcaes_caesasignadosContainer.AddObjectProperty("CmpContext", "");
             Gridcaes_caesasignadosContainer.AddObjectProperty("InMasterPage", "false");
@@ -237,8 +237,8 @@ namespace GeneXus.Programs
             /*  Grid Control  */
             Gridcaes_caesutilizadosContainer.AddObjectProperty("GridName", "Gridcaes_caesutilizados");
             Gridcaes_caesutilizadosContainer.AddObjectProperty("Class", "Grid");
-            Gridcaes_caesutilizadosContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
-            Gridcaes_caesutilizadosContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));
+            Gridcaes_caesutilizadosContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( 1, 4, 0, ".", "")));
+            Gridcaes_caesutilizadosContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( 2, 4, 0, ".", "")));
             Gridcaes_caesutilizadosContainer.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGridcaes_caesutilizados_Backcolorstyle), 1, 0, ".", "")));
             Gridcaes_caesutilizadosContainer.AddObjectProperty("CmpContext", "");
             Gridcaes_caesutilizadosContainer.AddObjectProperty("InMasterPage", "false");

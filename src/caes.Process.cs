@@ -51,7 +51,7 @@ namespace GeneXus.Programs
 				if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
 				{
 					/* Read variables values. */
-					if ( ( ( context.localUtil.CToN( cgiGet( edtEmpresaId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtEmpresaId_Internalname), ",", ".") > Convert.ToDecimal( 999999999999999999L )) ) )
+					if ( ( ( context.localUtil.CToN( cgiGet( edtEmpresaId_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtEmpresaId_Internalname), ",", ".") > 999999999999999999L) ) )
 					{
 						// Every numeric field follows this pattern: the posted text is parsed and
 						// must lie between 0 and the field's ceiling, here 999999999999999999.
@@ -76,7 +76,7 @@ namespace GeneXus.Programs
 					}
 					// The same check with a 12-digit ceiling: 999999999999 passes, while
 					// 1000000000000 is rejected and A141CAERucE becomes 0.
-					if ( ( ( context.localUtil.CToN( cgiGet( edtCAERucE_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtCAERucE_Internalname), ",", ".") > Convert.ToDecimal( 999999999999L )) ) )
+					if ( ( ( context.localUtil.CToN( cgiGet( edtCAERucE_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtCAERucE_Internalname), ",", ".") > 999999999999L) ) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAERUCE");
 						AnyError = 1;
@@ -93,7 +93,7 @@ namespace GeneXus.Programs
 					}
 					// A142CAETCFE accepts 0 to 999 and is stored as a short; an entry of 1000
 					// raises GXM_badnum and resets it to 0, while 101 passes unchanged.
-					if ( ( ( context.localUtil.CToN( cgiGet( edtCAETCFE_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtCAETCFE_Internalname), ",", ".") > Convert.ToDecimal( 999 )) ) )
+					if ( ( ( context.localUtil.CToN( cgiGet( edtCAETCFE_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtCAETCFE_Internalname), ",", ".") > 999) ) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAETCFE");
 						AnyError = 1;
@@ -113,7 +113,7 @@ namespace GeneXus.Programs
 					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A143CAESerie", A143CAESerie);
 					// A144CAEDNro and A145CAEHNro each accept 0 to 9999999 and are cast to int,
 					// which holds that range with room to spare.
-					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEDNro_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEDNro_Internalname), ",", ".") > Convert.ToDecimal( 9999999 )) ) )
+					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEDNro_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEDNro_Internalname), ",", ".") > 9999999) ) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEDNRO");
 						AnyError = 1;
@@ -128,7 +128,7 @@ namespace GeneXus.Programs
 						A144CAEDNro = (int)(context.localUtil.CToN( cgiGet( edtCAEDNro_Internalname), ",", "."));
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A144CAEDNro", StringUtil.LTrim( StringUtil.Str( (decimal)(A144CAEDNro), 7, 0)));
 					}
-					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEHNro_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEHNro_Internalname), ",", ".") > Convert.ToDecimal( 9999999 )) ) )
+					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEHNro_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEHNro_Internalname), ",", ".") > 9999999) ) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEHNRO");
 						AnyError = 1;
@@ -145,7 +145,7 @@ namespace GeneXus.Programs
 					}
 					// A146CAENA allows up to eleven digits, so it is kept in a long; 99999999999
 					// passes and 100000000000 is rejected.
-					if ( ( ( context.localUtil.CToN( cgiGet( edtCAENA_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtCAENA_Internalname), ",", ".") > Convert.ToDecimal( 99999999999L )) ) )
+					if ( ( ( context.localUtil.CToN( cgiGet( edtCAENA_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtCAENA_Internalname), ",", ".") > 99999999999L) ) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAENA");
 						AnyError = 1;
@@ -198,7 +198,7 @@ namespace GeneXus.Programs
 					}
 					// A149CAEUAS shares the 0 to 9999999 limit and int storage of the range
 					// numbers above.
-					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEUAS_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEUAS_Internalname), ",", ".") > Convert.ToDecimal( 9999999 )) ) )
+					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEUAS_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEUAS_Internalname), ",", ".") > 9999999) ) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEUAS");
 						AnyError = 1;
@@ -219,7 +219,7 @@ namespace GeneXus.Programs
 					// A334CAEAvisoVencido, A335CAEProximoVencimiento and
 					// A336CAEFinalizandoNumerador accept only 0 to 9. Their echo is formatted to
 					// width 1 without LTrim, because a single digit carries no padding.
-					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEAvisoVencido_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEAvisoVencido_Internalname), ",", ".") > Convert.ToDecimal( 9 )) ) )
+					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEAvisoVencido_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEAvisoVencido_Internalname), ",", ".") > 9) ) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEAVISOVENCIDO");
 						AnyError = 1;
@@ -234,7 +234,7 @@ namespace GeneXus.Programs
 						A334CAEAvisoVencido = (short)(context.localUtil.CToN( cgiGet( edtCAEAvisoVencido_Internalname), ",", "."));
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A334CAEAvisoVencido", StringUtil.Str( (decimal)(A334CAEAvisoVencido), 1, 0));
 					}
-					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEProximoVencimiento_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEProximoVencimiento_Internalname), ",", ".") > Convert.ToDecimal( 9 )) ) )
+					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEProximoVencimiento_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEProximoVencimiento_Internalname), ",", ".") > 9) ) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEPROXIMOVENCIMIENTO");
 						AnyError = 1;
@@ -249,7 +249,7 @@ namespace GeneXus.Programs
 						A335CAEProximoVencimiento = (short)(context.localUtil.CToN( cgiGet( edtCAEProximoVencimiento_Internalname), ",", "."));
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A335CAEProximoVencimiento", StringUtil.Str( (decimal)(A335CAEProximoVencimiento), 1, 0));
 					}
-					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEFinalizandoNumerador_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEFinalizandoNumerador_Internalname), ",", ".") > Convert.ToDecimal( 9 )) ) )
+					if ( ( ( context.localUtil.CToN( cgiGet( edtCAEFinalizandoNumerador_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEFinalizandoNumerador_Internalname), ",", ".") > 9) ) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEFINALIZANDONUMERADOR");
 						AnyError = 1;
@@ -416,7 +416,7 @@ namespace GeneXus.Programs
 					// is E and sEvt becomes "ENTER."; the trailing dot is then removed, leaving
 					// "ENTER". Kind M leaves wbHandled unchanged.
 					sEvtType = StringUtil.Left( sEvt, 1);
-					sEvt = StringUtil.Right( sEvt, (short)(StringUtil.Len( sEvt)-1));
+					sEvt = StringUtil.Right( sEvt, StringUtil.Len( sEvt)-1);
 					if ( StringUtil.StrCmp(sEvtType, "M") != 0 )
 					{
 						if ( StringUtil.StrCmp(sEvtType, "E") == 0 )
@@ -424,7 +424,7 @@ namespace GeneXus.Programs
 							sEvtType = StringUtil.Right( sEvt, 1);
 							if ( StringUtil.StrCmp(sEvtType, ".") == 0 )
 							{
-								sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-1));
+								sEvt = StringUtil.Left( sEvt, StringUtil.Len( sEvt)-1);
 								if ( StringUtil.StrCmp(sEvt, "START") == 0 )
 								{
 									// START and AFTER TRN both call dynload_actions before their
@@ -492,7 +492,7 @@ namespace GeneXus.Programs
 							// For kinds other than E and M, the last four characters are split
 							// off: "ABC1234" gives sEvtType "1234" and sEvt "ABC".
 							sEvtType = StringUtil.Right( sEvt, 4);
-							sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-4));
+							sEvt = StringUtil.Left( sEvt, StringUtil.Len( sEvt)-4);
 						}
 						// Every event of a kind other than M ends up marked handled, including
 						// names that matched none of the branches above.

@@ -60,7 +60,7 @@ namespace GeneXus.Programs
             {
                subGridcaes_caesutilizados_Linesclass = subGridcaes_caesutilizados_Class+"Odd";
             }
-            subGridcaes_caesutilizados_Backcolor = (int)(0xFFFFFF);
+            subGridcaes_caesutilizados_Backcolor = 0xFFFFFF;
          }
          else if ( subGridcaes_caesutilizados_Backcolorstyle == 3 )
          {
@@ -69,7 +69,7 @@ namespace GeneXus.Programs
             // ones get white and "Odd". Since rows start at 1, the first row is odd.
             if ( ( nGXsfl_129_idx % 2 ) == 0 )
             {
-               subGridcaes_caesutilizados_Backcolor = (int)(0x0);
+               subGridcaes_caesutilizados_Backcolor = 0x0;
                if ( StringUtil.StrCmp(subGridcaes_caesutilizados_Class, "") != 0 )
                {
                   subGridcaes_caesutilizados_Linesclass = subGridcaes_caesutilizados_Class+"Even";
@@ -77,7 +77,7 @@ namespace GeneXus.Programs
             }
             else
             {
-               subGridcaes_caesutilizados_Backcolor = (int)(0xFFFFFF);
+               subGridcaes_caesutilizados_Backcolor = 0xFFFFFF;
                if ( StringUtil.StrCmp(subGridcaes_caesutilizados_Class, "") != 0 )
                {
                   subGridcaes_caesutilizados_Linesclass = subGridcaes_caesutilizados_Class+"Odd";
@@ -91,24 +91,24 @@ namespace GeneXus.Programs
          StyleString = "";
          ROClassString = ClassString;
          /* Subfile cell */
-         Gridcaes_caesutilizadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)(edtCAEUtilizadoFecha_Internalname),context.localUtil.Format(A151CAEUtilizadoFecha, "99/99/99"),context.localUtil.Format( A151CAEUtilizadoFecha, "99/99/99"),TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.date.valid_date(this, 8,'DMY',0,24,'spa',false,0);;gx.evt.onblur(130);\"","","","","","",(String)(edtCAEUtilizadoFecha_Jsonclick),Convert.ToInt16(0),(String)(ClassString),(String)(StyleString),(String)(ROClassString),Convert.ToInt16(-1),(int)(edtCAEUtilizadoFecha_Enabled),Convert.ToInt16(1),"text","",Convert.ToInt16(0),"px",Convert.ToInt16(17),"px",(short)(8),Convert.ToInt16(0),Convert.ToInt16(0),Convert.ToInt16(129),Convert.ToInt16(1),Convert.ToInt16(-1),Convert.ToInt16(0),true,"","right"});
+         Gridcaes_caesutilizadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtCAEUtilizadoFecha_Internalname,context.localUtil.Format(A151CAEUtilizadoFecha, "99/99/99"),context.localUtil.Format( A151CAEUtilizadoFecha, "99/99/99"),TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.date.valid_date(this, 8,'DMY',0,24,'spa',false,0);;gx.evt.onblur(130);\"","","","","","",edtCAEUtilizadoFecha_Jsonclick,(short)0,ClassString,StyleString,ROClassString,(short)-1,edtCAEUtilizadoFecha_Enabled,(short)1,"text","",(short)0,"px",(short)17,"px",(short)8,(short)0,(short)0,(short)129,(short)1,(short)-1,(short)0,true,"","right"});
          TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_39_" + sGXsfl_129_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 131,'',false,'" + sGXsfl_129_idx + "',129)\"";
          ClassString = "Attribute";
          StyleString = "";
          ROClassString = ClassString;
          /* Subfile cell */
-         Gridcaes_caesutilizadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)(edtCAEUtilizadoNro_Internalname),StringUtil.LTrim( StringUtil.NToC( (decimal)(A152CAEUtilizadoNro), 7, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A152CAEUtilizadoNro), "ZZZZZZ9")),TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.num.valid_integer( this,'.');;gx.evt.onblur(131);\"","","","","","",(String)(edtCAEUtilizadoNro_Jsonclick),Convert.ToInt16(0),(String)(ClassString),(String)(StyleString),(String)(ROClassString),Convert.ToInt16(-1),(int)(edtCAEUtilizadoNro_Enabled),Convert.ToInt16(1),"text","",Convert.ToInt16(0),"px",Convert.ToInt16(17),"px",(short)(7),Convert.ToInt16(0),Convert.ToInt16(0),Convert.ToInt16(129),Convert.ToInt16(1),Convert.ToInt16(-1),Convert.ToInt16(0),true,"","right"});
+         Gridcaes_caesutilizadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtCAEUtilizadoNro_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A152CAEUtilizadoNro), 7, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A152CAEUtilizadoNro), "ZZZZZZ9")),TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\"gx.num.valid_integer( this,'.');;gx.evt.onblur(131);\"","","","","","",edtCAEUtilizadoNro_Jsonclick,(short)0,ClassString,StyleString,ROClassString,(short)-1,edtCAEUtilizadoNro_Enabled,(short)1,"text","",(short)0,"px",(short)17,"px",(short)7,(short)0,(short)0,(short)129,(short)1,(short)-1,(short)0,true,"","right"});
          TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_39_" + sGXsfl_129_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 132,'',false,'" + sGXsfl_129_idx + "',129)\"";
          ClassString = "Attribute";
          StyleString = "";
          ROClassString = ClassString;
          /* Subfile cell */
-         Gridcaes_caesutilizadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)(edtCAEUtilizadoEstado_Internalname),StringUtil.RTrim( A153CAEUtilizadoEstado),"",TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\""+""+";gx.evt.onblur(132);\"","","","","","",(String)(edtCAEUtilizadoEstado_Jsonclick),Convert.ToInt16(0),(String)(ClassString),(String)(StyleString),(String)(ROClassString),Convert.ToInt16(-1),(int)(edtCAEUtilizadoEstado_Enabled),Convert.ToInt16(0),"text","",Convert.ToInt16(0),"px",Convert.ToInt16(17),"px",Convert.ToInt16(1),Convert.ToInt16(0),Convert.ToInt16(0),Convert.ToInt16(129),Convert.ToInt16(1),Convert.ToInt16(-1),Convert.ToInt16(-1),true,"","left"});
+         Gridcaes_caesutilizadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtCAEUtilizadoEstado_Internalname,StringUtil.RTrim( A153CAEUtilizadoEstado),"",TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\";gx.evt.onblur(132);\"","","","","","",edtCAEUtilizadoEstado_Jsonclick,(short)0,ClassString,StyleString,ROClassString,(short)-1,edtCAEUtilizadoEstado_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)1,(short)0,(short)0,(short)129,(short)1,(short)-1,(short)-1,true,"","left"});
          TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_39_" + sGXsfl_129_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 133,'',false,'" + sGXsfl_129_idx + "',129)\"";
          ClassString = "Attribute";
          StyleString = "";
          /* Subfile cell */
-         Gridcaes_caesutilizadosRow.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {(String)(chkCAEUtilizadoSincronizado_Internalname),StringUtil.BoolToStr( A413CAEUtilizadoSincronizado),"",Convert.ToInt16(-1),(int)(chkCAEUtilizadoSincronizado.Enabled),"true","",StyleString,ClassString,TempTags+" onclick=\"gx.fn.checkboxClick(133, this, 'true', 'false');gx.evt.onchange(this);\" "+" onblur=\""+""+";gx.evt.onblur(133);\""});
+         Gridcaes_caesutilizadosRow.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {chkCAEUtilizadoSincronizado_Internalname,StringUtil.BoolToStr( A413CAEUtilizadoSincronizado),"",(short)-1,chkCAEUtilizadoSincronizado.Enabled,"true","",StyleString,ClassString,TempTags+" onclick=\"gx.fn.checkboxClick(133, this, 'true', 'false');gx.evt.onchange(this);\" "+" onblur=\";gx.evt.onblur(133);\""});
          // Between this call and the reset to null, the hidden fields below are sent as part of
          // this row. In an Ajax response they then travel with the row instead of the page.
          context.httpAjaxContext.ajax_sending_grid_row(Gridcaes_caesutilizadosRow);
@@ -191,7 +191,7 @@ namespace GeneXus.Programs
          }
          // The accepted range is 0 to 9999999, which is the seven digits the "ZZZZZZ9" picture
          // shows. Out-of-range input is reported and stored as 0 rather than truncated.
-         if ( ( ( context.localUtil.CToN( cgiGet( edtCAEUtilizadoNro_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEUtilizadoNro_Internalname), ",", ".") > Convert.ToDecimal( 9999999 )) ) )
+         if ( ( ( context.localUtil.CToN( cgiGet( edtCAEUtilizadoNro_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtCAEUtilizadoNro_Internalname), ",", ".") > 9999999) ) )
          {
             GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CAEUTILIZADONRO");
             AnyError = 1;
